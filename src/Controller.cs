@@ -23,6 +23,21 @@ namespace iControl
 		UserActivityHook m_KeyboardHook;
 
 		//------------------------------------------------
+		// CONSTRUCTORS
+		//------------------------------------------------
+		private Controller()
+		{
+			m_iTunes = new iTunesAppClass();
+			m_iTunes.OnPlayerPlayEvent += iTunes_OnPlayerPlayEvent;
+			m_iTunes.OnPlayerPlayingTrackChangedEvent += iTunes_OnPlayerPlayingTrackChangedEvent;
+			m_iTunes.OnAboutToPromptUserToQuitEvent += iTunes_OnAboutToPromptUserToQuitEvent;
+
+			m_KeyboardHook = new UserActivityHook();
+			m_KeyboardHook.KeyDown += keyboardHook_KeyDown;
+			m_KeyboardHook.KeyUp += keyboardHook_KeyUp;
+		}
+
+		//------------------------------------------------
 		// Events
 		//------------------------------------------------
 		public event EventHandler<NewCommandReceivedEventArgs> NewCommandReceived;
