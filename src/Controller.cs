@@ -296,10 +296,13 @@ namespace iControl
 						m_iTunes.Mute = !m_iTunes.Mute;
 						break;
 					case ControlCommand.IncreaseMasterVolume:
+						Shared.PressKey(Keys.VolumeUp);
 						break;
 					case ControlCommand.DecreaseMasterVolume:
+						Shared.PressKey(Keys.VolumeDown);
 						break;
 					case ControlCommand.ToggleMuteMasterVolume:
+						Shared.PressKey(Keys.VolumeMute);
 						break;
 				}
 			}

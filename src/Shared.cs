@@ -29,6 +29,21 @@ namespace iControl
         [DllImport("gdi32.dll")]
         private static extern bool DeleteObject(IntPtr hObject);
 
+        private const uint KEYEVENTF_KEYUP = 0x0002;
+
+        [DllImport("user32.dll")]
+        private static extern void keybd_event(byte virtualKey, byte scanCode, uint flags, UIntPtr extraInfo);
+
+        /// <summary>
+        /// Presses and releases a key system-wide, as if it were typed. The system's own volume
+        /// keys step the master volume and toggle its mute.
+        /// </summary>
+        public static void PressKey(System.Windows.Forms.Keys key)
+        {
+            keybd_event((byte)key, 0, 0, UIntPtr.Zero);
+            keybd_event((byte)key, 0, KEYEVENTF_KEYUP, UIntPtr.Zero);
+        }
+
         public static void HideWindowFromCtrlAltDelete(Window window)
         {
             var wndHelper = new WindowInteropHelper(window).Handle;
