@@ -5,6 +5,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.IO;
 
 namespace iTunesLib
 {
@@ -106,11 +107,14 @@ namespace iTunesLib
 		}
 
 		/// <summary>
-		/// Stand-in only: adds a track to the end of the current playlist.
+		/// Stand-in only: adds a track to the end of the current playlist, with the picture in
+		/// artworkFile as its artwork when one is given.
 		/// </summary>
-		public IITTrack AddTrack(string name, string artist, string album)
+		public IITTrack AddTrack(string name, string artist, string album, string artworkFile = null)
 		{
 			IITTrack track = new IITTrack(this) { Name = name, Artist = artist, Album = album };
+			if (artworkFile != null)
+				track.Artwork.m_Artwork.Add(new IITArtwork(artworkFile));
 			CurrentPlaylist.Tracks.m_Tracks.Add(track);
 			return track;
 		}
@@ -173,6 +177,7 @@ namespace iTunesLib
 		public string Name { get; set; }
 		public string Artist { get; set; }
 		public string Album { get; set; }
+		public IITArtworkCollection Artwork { get; } = new IITArtworkCollection();
 
 		/// <summary>
 		/// 0 to 100, 20 a star. Editing the playing track tells the player's clients.
@@ -221,6 +226,39 @@ namespace iTunesLib
 		public IEnumerator GetEnumerator()
 		{
 			return m_Tracks.GetEnumerator();
+		}
+	}
+
+	public class IITArtworkCollection
+	{
+		internal readonly List<IITArtwork> m_Artwork = new List<IITArtwork>();
+
+		public int Count
+		{
+			get { return m_Artwork.Count; }
+		}
+
+		/// <summary>
+		/// 1-based, as iTunes' collections are.
+		/// </summary>
+		public IITArtwork this[int index]
+		{
+			get { return m_Artwork[index - 1]; }
+		}
+	}
+
+	public class IITArtwork
+	{
+		readonly string m_File;
+
+		internal IITArtwork(string file)
+		{
+			m_File = file;
+		}
+
+		public void SaveArtworkToFile(string filePath)
+		{
+			File.Copy(m_File, filePath, true);
 		}
 	}
 }
