@@ -28,6 +28,7 @@ namespace iControl.Windows
     bool m_IsHiding = false;
     SettingsWindow m_SettingsWindow;
     AboutWindow m_AboutWindow;
+    QuickSelectWindow m_QuickSelectWindow;
 
     public MainWindow()
     {
@@ -96,6 +97,11 @@ namespace iControl.Windows
           }
           this.m_SettingsWindow.Show();
           this.m_SettingsWindow.Activate();
+          break;
+        case InterfaceCommand.ShowQuickSelectWindow:
+          if (this.m_QuickSelectWindow == null)
+            this.m_QuickSelectWindow = new QuickSelectWindow();
+          this.m_QuickSelectWindow.Show();
           break;
         case InterfaceCommand.ShowAboutWindow:
           if (this.m_AboutWindow == null)
