@@ -128,7 +128,7 @@ namespace iControl.Tests
 			Assert.True(m_iTunes.Mute);
 
 			Send(WM_KEYUP, Keys.Add, Keys.LMenu, Keys.LControlKey, Keys.LShiftKey);
-			Assert.Empty(m_Received.Where(e => e.Command != InterfaceCommand.NewTrackStarted));
+			Assert.Empty(m_Received);
 		}
 
 		[Fact]
