@@ -17,7 +17,6 @@ namespace iControl.Windows
   /// </summary>
   public partial class MainWindow : Window
   {
-    Storyboard m_HideAnimationStoryBoard;
     /// <summary>
     /// Counts the seconds that the overlay stays shown before it fades out.
     /// </summary>
@@ -33,8 +32,8 @@ namespace iControl.Windows
     public MainWindow()
     {
       InitializeComponent();
-      this.m_HideAnimationStoryBoard = this.FindResource("HideAnimation") as Storyboard;
-      this.m_HideAnimationStoryBoard.Completed += new EventHandler(this.HideAnimation_Completed);
+      Storyboard hideAnimationStoryBoard = this.FindResource("HideAnimation") as Storyboard;
+      hideAnimationStoryBoard.Completed += new EventHandler(this.HideAnimation_Completed);
       this.m_ShowTimer.Tick += new EventHandler(this.ShowTimer_Tick);
     }
 
