@@ -86,24 +86,24 @@ namespace iControl.Windows
         XmlElement selectedKeyMapXmlElement = this.lstKeyMaps.SelectedItems[0] as XmlElement;
         StringBuilder sbModifiers = new StringBuilder();
 
-        // Counts as Control if the key code shares the LControlKey or RControlKey bits, or if the
+        // Counts as Control if the key is LControlKey or RControlKey itself, or if the
         // event reports Control held.
-        if ((e.KeyCode & System.Windows.Forms.Keys.LControlKey) == System.Windows.Forms.Keys.LControlKey ||
-            (e.KeyCode & System.Windows.Forms.Keys.RControlKey) == System.Windows.Forms.Keys.RControlKey ||
+        if (e.KeyCode == System.Windows.Forms.Keys.LControlKey ||
+            e.KeyCode == System.Windows.Forms.Keys.RControlKey ||
             e.Control == true)
         {
           sbModifiers.Append("Control, ");
         }
 
-        if ((e.KeyCode & System.Windows.Forms.Keys.LShiftKey) == System.Windows.Forms.Keys.LShiftKey ||
-            (e.KeyCode & System.Windows.Forms.Keys.RShiftKey) == System.Windows.Forms.Keys.RShiftKey ||
+        if (e.KeyCode == System.Windows.Forms.Keys.LShiftKey ||
+            e.KeyCode == System.Windows.Forms.Keys.RShiftKey ||
             e.Shift == true)
         {
           sbModifiers.Append("Shift, ");
         }
 
-        if ((e.KeyCode & System.Windows.Forms.Keys.LMenu) == System.Windows.Forms.Keys.LMenu ||
-            (e.KeyCode & System.Windows.Forms.Keys.RMenu) == System.Windows.Forms.Keys.RMenu ||
+        if (e.KeyCode == System.Windows.Forms.Keys.LMenu ||
+            e.KeyCode == System.Windows.Forms.Keys.RMenu ||
             e.Alt == true)
         {
           sbModifiers.Append("Alt, ");
