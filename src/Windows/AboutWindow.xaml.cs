@@ -62,8 +62,9 @@ namespace iControl.Windows
     public new void Show()
     {
       // Starts fully transparent, so the show animation fades the window in from 0 to 1 over 0.3
-      // seconds.
+      // seconds. The state is restored first, because the hide leaves the window minimized.
       this.Opacity = 0;
+      this.WindowState = WindowState.Normal;
       base.Show();
       var sb = this.FindResource("ShowAnimation") as Storyboard;
       sb.Begin(this);

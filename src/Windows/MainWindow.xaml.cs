@@ -105,8 +105,6 @@ namespace iControl.Windows
         case InterfaceCommand.ShowAboutWindow:
           if (this.m_AboutWindow == null)
             this.m_AboutWindow = new AboutWindow();
-          // The about window minimizes itself when it hides.
-          this.m_AboutWindow.WindowState = WindowState.Normal;
           this.m_AboutWindow.Show();
           this.m_AboutWindow.Activate();
           break;

@@ -155,17 +155,20 @@ namespace iControl.Windows
        
       try
       {        
-        // Settings are saved first. If the key map save below throws, the settings save has
-        // already happened.
+        // Settings are saved first. If they fail, nothing else is saved and the window stays
+        // open. If the key map save below throws, the settings save has already happened.
         isSaveSuccessful = Settings.DefaultInstance.Save();
-        XmlDataProvider xdpKeyMap = this.FindResource("KeyMapsDS") as XmlDataProvider;
-        xdpKeyMap.Document.Save(KeyMapManager.KeyMapFileLocation);
-        // Reload after the file is written, so the live key maps match what was saved.
-        KeyMapManager.DefaultInstance.Reload();
+        if (isSaveSuccessful)
+        {
+          XmlDataProvider xdpKeyMap = this.FindResource("KeyMapsDS") as XmlDataProvider;
+          xdpKeyMap.Document.Save(KeyMapManager.KeyMapFileLocation);
+          // Reload after the file is written, so the live key maps match what was saved.
+          KeyMapManager.DefaultInstance.Reload();
 
-        // Must be set before Close, so the Closing handler skips the discard prompt.
-        this._Saved = true;
-        this.Close();        
+          // Must be set before Close, so the Closing handler skips the discard prompt.
+          this._Saved = true;
+          this.Close();        
+        }
       }
       catch (Exception)
       {
