@@ -1,6 +1,7 @@
 using System;
 using System.Xml.Linq;
 using System.IO;
+using System.Globalization;
 
 namespace iControl
 {
@@ -102,15 +103,15 @@ namespace iControl
 					if (element.Name == FadeInDurationKey)
 					{
 						// A value that cannot be parsed falls back to the default constant. For
-						// example, "abc" becomes 200 and "350" stays 350. Parsing uses the current
-						// culture.
-						FadeInDuration = Double.TryParse(element.Value, out tempDouble) ? tempDouble : FadeInDurationDefaultVallue;
+						// example, "abc" becomes 200 and "350" stays 350. Parsing uses the invariant
+						// culture that Save writes with.
+						FadeInDuration = Double.TryParse(element.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out tempDouble) ? tempDouble : FadeInDurationDefaultVallue;
 					}
 
 					//Fade Out Duration
 					else if (element.Name == FadeOutDurationKey)
 					{
-						FadeOutDuration = Double.TryParse(element.Value, out tempDouble) ? tempDouble : FadeOutDurationDefaultValue;
+						FadeOutDuration = Double.TryParse(element.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out tempDouble) ? tempDouble : FadeOutDurationDefaultValue;
 					}
 					//ShowPlaybackStatus
 					else if (element.Name == ShowPlaybackStatusKey)
@@ -138,7 +139,7 @@ namespace iControl
 			                         		FadeInDuration = FadeInDurationDefaultVallue,
 			                         		FadeOutDuration = FadeOutDurationDefaultValue,
 			                         		ShowPlaybackStatus = ShowPlaybackStatusDefaultValue,
-			                         		ShowDuration = 3
+			                         		ShowDuration = ShowDurationDefaultValue
 			                         	};
 
 			FadeInDuration = defaultConfig.FadeInDuration;
