@@ -54,17 +54,19 @@ namespace iControl
                                   };
 
                     // The list is only replaced after every element parses, so one bad entry
-                    // leaves the previous KeyMaps untouched, or null on first load.
+                    // leaves the previous KeyMaps untouched; on first load it gets the defaults.
                     KeyMaps = elements.ToList();
                 }
                 catch (Exception)
                 {
+                    if (!Initialized)
+                        SaveDefaultKeyMaps();
                 }
             }
             else
             {
-                // A missing file is the only case that writes defaults; an unreadable or invalid
-                // file leaves KeyMaps as it was and the file is not rewritten.
+                // A missing file writes the defaults, as an unreadable or invalid one does on first
+                // load; later, an invalid file leaves KeyMaps as it was and is not rewritten.
                 SaveDefaultKeyMaps();   
             }
         }
