@@ -60,12 +60,12 @@ namespace iControl
     }
 
     /// <summary>
-    /// Gets or sets the Keyboards.Keys.Modifier value
+    /// Gets or sets the System.Windows.Forms.Keys modifier flags
     /// </summary>
     public Keys Modifiers { get; set; }
 
     /// <summary>
-    /// Gets or sets the Keyboards.Keys value
+    /// Gets or sets the System.Windows.Forms.Keys value
     /// </summary>
     public Keys Key { get; set; }
 
